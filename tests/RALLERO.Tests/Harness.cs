@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RALLERO.Tests
+{
+    // The form as Program creates it, shown, with a ground station serving its pipe. Message
+    // boxes that the form shows are answered in turn from Answers (OK when none is left) and
+    // their texts kept in Boxes.
+    sealed class Harness : IDisposable
+    {
+        public readonly Form_groundcontrol Form;
+        public readonly Pipe_Server Station = new Pipe_Server { PipeName = @"\\.\Pipe\Elradex_p_swj_dmz" };
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public readonly List<string> Boxes = new List<string>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public Harness(bool withStation = true)
+        {
+            timer.Tick += (s, e) => AnswerBoxes();
+            timer.Start();
+            if (withStation) Station.Start();
+            Form = new Form_groundcontrol();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(Form_groundcontrol).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        // Pumps the form's messages until the condition holds or five seconds pass.
+        public static bool Until(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        private void AnswerBoxes()
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                Boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+            }
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Station.Stop();
+            timer.Dispose();
+        }
+    }
+}
