@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO.Pipes;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +21,7 @@ namespace RALLERO.Tests
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         public readonly List<string> Boxes = new List<string>();
         private readonly Timer timer = new Timer { Interval = 50 };
+        private NamedPipeClientStream link;
 
         public Harness(bool withStation = true)
         {
@@ -48,6 +50,21 @@ namespace RALLERO.Tests
             return condition();
         }
 
+        // Sends one frame over the form's pipe, as the ground station does, and lets the form take it.
+        public void Send(string hex)
+        {
+            if (link == null)
+            {
+                link = new NamedPipeClientStream(".", "Elradex_p_dmz", PipeDirection.InOut);
+                link.Connect(5000);
+            }
+            byte[] frame = hex.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
+            link.Write(frame, 0, frame.Length);
+            link.Flush();
+            Stopwatch watch = Stopwatch.StartNew();
+            Until(() => watch.ElapsedMilliseconds > 300);
+        }
+
         private void AnswerBoxes()
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
@@ -61,6 +78,7 @@ namespace RALLERO.Tests
         {
             Form.Close();
             Station.Stop();
+            if (link != null) link.Dispose();
             timer.Dispose();
         }
     }
