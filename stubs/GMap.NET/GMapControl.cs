@@ -190,9 +190,13 @@ namespace GMap.NET.WindowsForms
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            GMapMarker m = MarkerAt(e.Location);
-            if (m != null && m != entered) OnMarkerEnter?.Invoke(m);
-            entered = m;
+            // A marker is entered only while no button is held.
+            if (e.Button == MouseButtons.None)
+            {
+                GMapMarker m = MarkerAt(e.Location);
+                if (m != null && m != entered) OnMarkerEnter?.Invoke(m);
+                entered = m;
+            }
             if (e.Button == MouseButtons.Right && CanDragMap)
             {
                 Position = FromLocalToLatLng(Width / 2 + pressedAt.X - e.X, Height / 2 + pressedAt.Y - e.Y);

@@ -5,6 +5,7 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GMap.NET.WindowsForms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,6 +37,31 @@ namespace RALLERO.Tests
         public T Get<T>(string field)
         {
             return (T)typeof(Form_groundcontrol).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public GMapControl Map => Get<GMapControl>("GMap_main");
+        public List<s_flypoints> Points => Get<List<s_flypoints>>("L_FlyPoints");
+        public ListView List => Get<ListView>("listView_flypoints");
+
+        // Raises a control's own event through its On... method, as Windows Forms does.
+        public static void Raise(Control control, string name, EventArgs e)
+        {
+            control.GetType().GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        public void Mouse(string name, int x, int y, MouseButtons button = MouseButtons.Left, int delta = 0)
+        {
+            Raise(Map, name, new MouseEventArgs(button, 1, x, y, delta));
+        }
+
+        // A user's click on the map: the pointer moves there, presses and releases.
+        public void Click(int x, int y)
+        {
+            Mouse("MouseMove", x, y, MouseButtons.None);
+            Mouse("MouseDown", x, y);
+            Mouse("MouseClick", x, y);
+            Mouse("MouseUp", x, y);
         }
 
         // Pumps the form's messages until the condition holds or five seconds pass.
