@@ -41,6 +41,8 @@ namespace GMap.NET
         public double WidthLng { get; }
         public double HeightLat { get; }
         public bool IsEmpty => WidthLng == 0 && HeightLat == 0;
+        internal PointLatLng TopLeft => new PointLatLng(Lat, Lng);
+        internal PointLatLng BottomRight => new PointLatLng(Lat - HeightLat, Lng + WidthLng);
     }
 
     public enum AccessMode
@@ -65,16 +67,21 @@ namespace GMap.NET
 
         public AccessMode Mode { get; set; }
 
+        private static string Key(string provider, int zoom, int x, int y)
+        {
+            return provider + "/" + zoom + "/" + x + "/" + y;
+        }
+
         internal void PutTile(string provider, int zoom, int x, int y, byte[] png)
         {
-            tiles[provider + "/" + zoom + "/" + x + "/" + y] = png;
+            tiles[Key(provider, zoom, x, y)] = png;
         }
 
         // From the cache, else made by the provider and cached, unless the mode is CacheOnly.
         internal Bitmap GetTile(MapProviders.GMapProvider provider, int zoom, int x, int y)
         {
             byte[] png;
-            if (!tiles.TryGetValue(provider.Name + "/" + zoom + "/" + x + "/" + y, out png) && Mode != AccessMode.CacheOnly)
+            if (!tiles.TryGetValue(Key(provider.Name, zoom, x, y), out png) && Mode != AccessMode.CacheOnly)
             {
                 png = provider.MakeTile(zoom, x, y);
                 if (png != null) PutTile(provider.Name, zoom, x, y, png);
@@ -106,8 +113,8 @@ namespace GMap.NET
         // Every tile that covers the area.
         public static List<Point> TilesIn(RectLatLng area, int zoom)
         {
-            var a = ToPixel(new PointLatLng(area.Lat, area.Lng), zoom);
-            var b = ToPixel(new PointLatLng(area.Lat - area.HeightLat, area.Lng + area.WidthLng), zoom);
+            var a = ToPixel(area.TopLeft, zoom);
+            var b = ToPixel(area.BottomRight, zoom);
             List<Point> list = new List<Point>();
             for (int y = (int)(a.Y / 256); y <= (int)(b.Y / 256); y++)
             {

@@ -170,8 +170,8 @@ namespace GMap.NET.WindowsForms
             }
             if (!selectedArea.IsEmpty)
             {
-                PointF a = FromLatLngToLocal(new PointLatLng(selectedArea.Lat, selectedArea.Lng));
-                PointF b = FromLatLngToLocal(new PointLatLng(selectedArea.Lat - selectedArea.HeightLat, selectedArea.Lng + selectedArea.WidthLng));
+                PointF a = FromLatLngToLocal(selectedArea.TopLeft);
+                PointF b = FromLatLngToLocal(selectedArea.BottomRight);
                 using (SolidBrush brush = new SolidBrush(SelectedAreaFillColor))
                 {
                     g.FillRectangle(brush, a.X, a.Y, b.X - a.X, b.Y - a.Y);
