@@ -66,15 +66,17 @@ namespace RALLERO
         private void pipeServer_MessageReceived(Pipe_Server.Client client, byte[] message)
         {
             // Invoke runs the parser on the UI thread, which owns lbl_latlng and the map overlays.
-            // It blocks the calling thread until parsing finishes.
+            // It blocks the calling thread until parsing finishes. Before the form has loaded
+            // there is no window to invoke on and no track, so a frame arriving then is dropped.
+            if (!this.IsHandleCreated) return;
             this.Invoke(new Pipe_Server.MessageReceivedHandler(Pipe_DataAnl), client, message);
         }
         private void Pipe_DataAnl(Pipe_Server.Client client, byte[] rx_data)
         {
             // Frame layout: header 0xAA 0xAA, byte 2 frame type, byte 3 payload length, payload
-            // from byte 4, and a final checksum byte. A frame that fails any check is dropped
-            // silently.
-            if (rx_data[0] == 0XAA && rx_data[1] == 0XAA)
+            // from byte 4, and a final checksum byte. A frame too short for that layout, or that
+            // fails any check, is dropped silently.
+            if (rx_data.Length > 4 && rx_data[0] == 0XAA && rx_data[1] == 0XAA)
             {
                 byte sumcheck = 0;
                 for (int i = 0; i < rx_data.Length - 1; i++)
@@ -88,9 +90,10 @@ namespace RALLERO
                 {
                     if (rx_data[2] == 0x04)//GPS数据
                     {
-                        // A payload length under 12 cannot cover offsets 4..15 read below, so the
-                        // frame is ignored.
-                        if (rx_data[3] < 12) return;
+                        // A payload length under 12, or a frame too short to hold 12 payload bytes
+                        // and the checksum, cannot cover offsets 4..15 read below, so the frame is
+                        // ignored.
+                        if (rx_data[3] < 12 || rx_data.Length < 17) return;
                         else
                         {
                             this.GPS_STA = rx_data[4];
@@ -246,7 +249,10 @@ namespace RALLERO
             // recentred.
             if (L_FlyHistory.Count == 0) return;
 
-            GMarkerGoogle m = new GMarkerGoogle(L_FlyHistory[L_FlyHistory.Count - 1], KiRotate(RALLERO.Properties.Resources.plane01, 0, Color.Transparent));
+            // Each read of the resource makes a new bitmap; KiRotate draws a copy of it.
+            Bitmap plane = RALLERO.Properties.Resources.plane01;
+            GMarkerGoogle m = new GMarkerGoogle(L_FlyHistory[L_FlyHistory.Count - 1], KiRotate(plane, 0, Color.Transparent));
+            plane.Dispose();
             m.Tag = @"Plane location";
             OverlayRoutes_FlyHistory.Markers.Add(m);
 
@@ -307,6 +313,8 @@ namespace RALLERO
             // Bounds of the rotated canvas. At 45°, a 34×34 canvas gives about 48.08, truncated to
             // 48×48 below.
             RectangleF rct = path.GetBounds(mtrx);
+            path.Dispose();
+            mtrx.Dispose();
 
             Bitmap dst = new Bitmap((int)rct.Width, (int)rct.Height, pf);
             g = Graphics.FromImage(dst);
@@ -442,8 +450,9 @@ namespace RALLERO
             if (isAddFlyPoints) return;
             if (isDelFlyPoints)
             {
-                // Index 0 is the home marker and is never deleted here.
-                if (OverlayMarkers_FlyPoints.Markers.IndexOf(item) == 0) return;
+                // Index 0 is the home marker and is never deleted here. The plane marker belongs to
+                // the history overlay (index -1) and is no waypoint.
+                if (OverlayMarkers_FlyPoints.Markers.IndexOf(item) <= 0) return;
 
                 // Marker and list indices line up, so the marker index selects the list entry.
                 // RefreshFlyPoints then rebuilds every marker from the list.
@@ -514,7 +523,9 @@ namespace RALLERO
         private void btn_flypointdata_save_Click(object sender, EventArgs e)
         {
             // Replaces the entry at the row number shown in txt_points_num and keeps its place.
-            // act is always NONE here, whatever cbb_act_set shows.
+            // act is always NONE here, whatever cbb_act_set shows. A row number shown from before
+            // a delete may no longer exist, and then nothing is saved.
+            if (int.Parse(this.txt_points_num.Text) >= L_FlyPoints.Count) return;
             L_FlyPoints.RemoveAt(int.Parse(this.txt_points_num.Text));
             s_flypoints flypoints;
             flypoints.index = int.Parse(this.txt_points_num.Text);
@@ -603,6 +614,8 @@ namespace RALLERO
 
         private void listView_flypoints_Click(object sender, EventArgs e)
         {
+            // A ctrl-click on the selected row leaves no row selected.
+            if (this.listView_flypoints.SelectedItems.Count == 0) return;
             this.txt_points_num.Text = this.listView_flypoints.SelectedItems[0].SubItems[0].Text;
             this.cbb_act_set.Text = this.listView_flypoints.SelectedItems[0].SubItems[1].Text.Trim();
             this.num_lat_set.Value = Convert.ToDecimal(this.listView_flypoints.SelectedItems[0].SubItems[2].Text.Trim());

@@ -24,12 +24,13 @@ namespace RALLERO.Tests
         private readonly Timer timer = new Timer { Interval = 50 };
         private NamedPipeClientStream link;
 
-        public Harness(bool withStation = true)
+        public Harness(bool withStation = true, string beforeShow = null)
         {
             timer.Tick += (s, e) => AnswerBoxes();
             timer.Start();
             if (withStation) Station.Start();
             Form = new Form_groundcontrol();
+            if (beforeShow != null) Send(beforeShow);
             Form.Show();
             Application.DoEvents();
         }

@@ -66,6 +66,11 @@ namespace RALLERO.Tests
                 h.Click(h.Map.Width / 2, h.Map.Height / 2 - 5);
                 Assert.Equal(2, h.Points.Count);
                 Assert.Equal(home, h.Points[0].latlng);
+
+                // The plane marker, centred by the fix, is not a waypoint.
+                h.Send(LinkTests.Fix1);
+                h.Click(h.Map.Width / 2, h.Map.Height / 2 - 5);
+                Assert.Equal(2, h.Points.Count);
             }
         }
 
@@ -128,6 +133,15 @@ namespace RALLERO.Tests
                 Assert.Equal(7f, h.Points[2].speed);
                 Assert.Equal("39.95", h.List.Items[2].SubItems[2].Text);
                 Assert.Equal(new PointLatLng(39.95, 116.45), h.Map.Overlays[0].Markers[2].Position);
+
+                // Row 2 is gone once a waypoint is deleted; update then changes nothing, and a
+                // ctrl-click that leaves no row selected fills nothing.
+                h.Get<Button>("btn_flypoint_del").PerformClick();
+                h.Click(40, 45);
+                h.Get<Button>("btn_flypointdata_save").PerformClick();
+                Assert.Equal(new PointLatLng(39.95, 116.45), h.Points[1].latlng);
+                Harness.Raise(h.List, "Click", EventArgs.Empty);
+                Assert.Equal("2", h.Get<TextBox>("txt_points_num").Text);
             }
         }
 
