@@ -668,7 +668,7 @@ namespace RALLERO
             this.Name = "Form_groundcontrol";
             this.Text = "ralvevan-航线规划";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_groundcontrol_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Form_groundcontrol_Load);
             this.panel_set.ResumeLayout(false);
             this.panel_set.PerformLayout();
             this.gpb_flypoint_detail.ResumeLayout(false);

@@ -332,7 +332,7 @@ namespace RALLERO
             return dst;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Form_groundcontrol_Load(object sender, EventArgs e)
         {
             GMap_main.MapProvider = GMapProviders.AMapHybirdProvider_Map;
             GMap_main.Manager.Mode = AccessMode.ServerAndCache;
