@@ -133,7 +133,6 @@ namespace RALLERO
             }
             List<s_flypoints> list = new List<s_flypoints>();
 
-            list.Clear();
             s_flypoints flypoints;
             for (int i = 0; i < L_FlyPoints.Count; i++)
             {
@@ -346,7 +345,6 @@ namespace RALLERO
             OverlayRoutes_FlyHistory = new GMapOverlay("OV_FlyHistory");
             GMap_main.Overlays.Add(OverlayRoutes_FlyHistory);
 
-            L_FlyPoints.Clear();
             // Seeds the home entry at index 0 from the start position. Alt 0 stays 0 and speed 0
             // is clamped to 0.1.
             L_FlyPoints_Add(e_act.NONE, GMap_main.Position, 0, 0);
