@@ -583,7 +583,7 @@ namespace RALLERO
                             obj.Overlay = OverlayRoutes_FlyHistory;
                             // CacheOnly mode reads no server, so shuffling is off and the last two
                             // Start arguments are 0. Otherwise they are 100 and 1.
-                            obj.Shuffle = (GMap_main.Manager.Mode == AccessMode.CacheOnly) ? false : true;
+                            obj.Shuffle = GMap_main.Manager.Mode != AccessMode.CacheOnly;
 
                             obj.Owner = this;
                             obj.ShowCompleteMessage = true;
